@@ -1,0 +1,52 @@
+using UnityEngine;
+using AdColonyMiniJSON;
+
+namespace AdColony
+{
+    public enum AdOrientationType {
+        AdColonyOrientationPortrait,
+        AdColonyOrientationLandscape,
+        AdColonyOrientationAll
+    }
+
+    public enum AdZoneType {
+        AdColonyZoneTypeInterstitial,
+        AdColonyZoneTypeBanner,
+        AdColonyZoneTypeNative
+    }
+
+    public enum AdsIAPEngagementType {
+        AdColonyIAPEngagementEndCard,
+        AdColonyIAPEngagementOverlay
+    }
+
+    [System.Flags]
+    public enum PubServicesNotificationType {
+        None = 0,
+        Toast = 1,
+        Modal = 2,
+    }
+
+    [System.Flags]
+    public enum PubServicesPushNotificationType {
+        None = 0,
+        Badge = 1,
+        Sound = 2,
+        /// <summary>
+        /// Alert is 3, the same as Badge | Sound, so a Badge | Sound value also tests true for
+        /// Alert.
+        /// </summary>
+        Alert = 3,
+    }
+
+    public enum PubServicesStatusType {
+        Unknown,
+        Unavailable,
+        Connecting,
+        Available,
+        Invisible,
+        Maintenance,
+        Disabled,
+        Banned
+    }
+}
