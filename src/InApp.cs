@@ -275,7 +275,7 @@ public class InApp : MonoBehaviour
     }
     private static Dictionary<string, int> switchMap;
     /// <summary>
-    /// Only the names "1" to "9" are matched; other names leave the buttons as CheckCarPrice set
+    /// The names "1" to "10" are matched; other names leave the buttons as CheckCarPrice set
     /// them. The lookup uses the current selection's name, which is what both callers pass.
     /// </summary>
     public void UnlockCar(string name)
@@ -357,6 +357,7 @@ public class InApp : MonoBehaviour
 
                 break;
             case "9":
+            case "10":
                 if (PlayerPrefs.GetInt(selectableVehicles[selectedCarIndex].gameObject.name) == 1)
                 {
 
