@@ -54,7 +54,8 @@ public static class Game
                 break;
             case "wait":
                 if (!float.TryParse(name, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) return "no number " + name;
-                for (int i = (int)Math.Round(seconds * 60); i > 1 && !Host.quit; i--)
+                // All but the last frame; the last runs below, as after every action.
+                for (int frame = 1; frame < Math.Round(seconds * 60) && !Host.quit; frame++)
                 {
                     Host.Frame();
                 }
@@ -80,7 +81,7 @@ public static class Game
         Host.objects.Where(o => o.name == name).OrderBy(o => !o.activeInHierarchy).FirstOrDefault();
 
     /// <summary>The active panels, vehicle, buttons and texts, and the saved prefs.</summary>
-    public static string View()
+    static string View()
     {
         string Active(string parent) => string.Join(", ", Host.objects.Where(o => o.activeInHierarchy && o.transform.parent?.name == parent).Select(o => o.name));
         return "scene " + SceneManager.GetActiveScene().name

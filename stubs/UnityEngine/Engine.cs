@@ -48,7 +48,7 @@ namespace UnityEngine
         public static Vector3 gravity = new Vector3(0, -9.81f, 0);
     }
 
-    public enum KeyCode { None, Space, G }
+    public enum KeyCode { Space, G }
 
     public static class Input
     {
