@@ -268,3 +268,13 @@ public class GameTests
         Assert.Equal(2, PlayerPrefs.GetInt("number"));
     }
 }
+
+public class AdColonyTests
+{
+    [Fact]
+    public void PushAlertIsAFlagOfItsOwn()
+    {
+        var badgeAndSound = AdColony.PubServicesPushNotificationType.Badge | AdColony.PubServicesPushNotificationType.Sound;
+        Assert.False(badgeAndSound.HasFlag(AdColony.PubServicesPushNotificationType.Alert));
+    }
+}

@@ -32,11 +32,7 @@ namespace AdColony
         None = 0,
         Badge = 1,
         Sound = 2,
-        /// <summary>
-        /// Alert is 3, the same as Badge | Sound, so a Badge | Sound value also tests true for
-        /// Alert.
-        /// </summary>
-        Alert = 3,
+        Alert = 4,
     }
 
     public enum PubServicesStatusType {
