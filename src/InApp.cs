@@ -273,7 +273,6 @@ public class InApp : MonoBehaviour
         NotEnoughCoins.SetActive(true);
         
     }
-    private static Dictionary<string, int> switchMap;
     /// <summary>
     /// The names "1" to "10" are matched; other names leave the buttons as CheckCarPrice set
     /// them. The lookup uses the current selection's name, which is what both callers pass.
