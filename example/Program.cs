@@ -1,4 +1,4 @@
-// The start: plays the host's part, as Unity and the game's scene files would. It registers the
+// Plays the host's part, as Unity and the game's scene files would. It registers the
 // build list 0 "Loading" and 1 "GamePlay", loads scene 0, runs frames at 60 a second and reads
 // commands from standard input: click NAME, key KEY, wait SECONDS, collide A B, show NAME.
 using System;

@@ -9,7 +9,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test boots the start's own scenes afresh, with empty PlayerPrefs, and plays them by its
+/// Each test boots the example's own scenes afresh, with empty PlayerPrefs, and plays them by its
 /// commands.
 /// </summary>
 public class GameTests
